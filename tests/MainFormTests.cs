@@ -44,12 +44,11 @@ namespace VisualMD5.Tests
             Directory.Delete(_dir, true);
         }
 
-        MainForm Start()
+        void Start()
         {
             _form = new MainForm();
             _form.Show();
             Application.DoEvents();
-            return _form;
         }
 
         string MakeFile(string name, string content)
