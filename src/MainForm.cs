@@ -206,7 +206,7 @@ namespace VisualMD5
             Item.SubItems.Add("");
             Item.SubItems.Add(fi.Length.ToString("n0"));
             Item.SubItems.Add(sTypeName);
-            Item.SubItems.Add(fi.LastWriteTime.ToString("yyyy-MM-dd hh:mm"));
+            Item.SubItems.Add(fi.LastWriteTime.ToString("yyyy-MM-dd HH:mm"));
 
             ItemData Data = new ItemData();
             Data.sPathName = sPathName;

@@ -82,7 +82,7 @@ namespace VisualMD5.Tests
 
         string[] Names() => List.Items.Cast<ListViewItem>().Select(item => item.Text).ToArray();
 
-        static string Time(string path) => File.GetLastWriteTime(path).ToString("yyyy-MM-dd hh:mm");
+        static string Time(string path) => File.GetLastWriteTime(path).ToString("yyyy-MM-dd HH:mm");
 
         /// <summary>
         /// What Copy and Save give for a.txt ("abc") and b.txt (empty) in each mode, in menu order:
@@ -202,6 +202,7 @@ namespace VisualMD5.Tests
         public void Hashing_FillsTheMD5AndTheOtherCells()
         {
             string abc = MakeFile("abc.txt", "abc");
+            File.SetLastWriteTime(abc, new DateTime(2020, 1, 2, 15, 4, 0));
             string empty = MakeFile("empty.txt", "");
             Start();
 
@@ -209,7 +210,7 @@ namespace VisualMD5.Tests
             WaitForHashes();
 
             ListViewItem first = List.Items[0];
-            Assert.Equal(new[] { "abc.txt", AbcMD5, "3", "TXT File", Time(abc) }, first.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(cell => cell.Text));
+            Assert.Equal(new[] { "abc.txt", AbcMD5, "3", "TXT File", "2020-01-02 15:04" }, first.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(cell => cell.Text));
             Assert.Equal(Color.Black, first.ForeColor);
             Assert.Equal(EmptyMD5, List.Items[1].SubItems[1].Text);
         }
