@@ -371,7 +371,7 @@ namespace VisualMD5
             System.Windows.Forms.ListViewItem itemCurrent = null;
             string sMD5_string = "";
 
-            int nDoneBytes = 0;
+            long nDoneBytes = 0;
             int nCurrent = 0;
             int nLast = 0;
 
@@ -392,47 +392,62 @@ namespace VisualMD5
             {
                 ItemData Data = (ItemData)itemCurrent.Tag;
                 MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
-                FileStream fs = new FileStream(Data.sPathName, FileMode.Open, FileAccess.Read);
-
-                nDoneBytes = 0;
-                nCurrent = 0;
-                nLast = 0;
-
-                nRead = fs.Read(bufData, 0, bufData.Length);
-                while (nRead > 0)
+                try
                 {
-                    md5.TransformBlock(bufData, 0, nRead, bufData, 0);
-
-                    nDoneBytes += nRead;
-                    // The percentage of the current file read so far, widened to long before
-                    // multiplying by 100. For example, 5,120 of 10,240 bytes gives 50.
-                    nCurrent = (int)(((long)nDoneBytes * 100) / Data.lSize);
-                    // A progress update is posted only when the whole percentage rises, so each
-                    // file sends at most 100 of them.
-                    if (nCurrent > nLast)
+                    // The stream is closed even when a read fails or the worker is aborted.
+                    using (FileStream fs = new FileStream(Data.sPathName, FileMode.Open, FileAccess.Read))
                     {
-                        // BeginInvoke posts the progress update without waiting, so the reading
-                        // loop is not held up by the UI thread.
-                        this.BeginInvoke(fUpdateWorkProgress, nCurrent);
-                        nLast = nCurrent;
+                        nDoneBytes = 0;
+                        nCurrent = 0;
+                        nLast = 0;
+
+                        nRead = fs.Read(bufData, 0, bufData.Length);
+                        while (nRead > 0)
+                        {
+                            md5.TransformBlock(bufData, 0, nRead, bufData, 0);
+
+                            nDoneBytes += nRead;
+                            // The percentage of the current file read so far, widened to long before
+                            // multiplying by 100. For example, 5,120 of 10,240 bytes gives 50.
+                            nCurrent = (int)(((long)nDoneBytes * 100) / fs.Length);
+                            // A progress update is posted only when the whole percentage rises, so each
+                            // file sends at most 100 of them.
+                            if (nCurrent > nLast)
+                            {
+                                // BeginInvoke posts the progress update without waiting, so the reading
+                                // loop is not held up by the UI thread.
+                                this.BeginInvoke(fUpdateWorkProgress, nCurrent);
+                                nLast = nCurrent;
+                            }
+
+                            nRead = fs.Read(bufData, 0, bufData.Length);
+                        }
+                        // A zero-length final block completes the hash so that md5.Hash can be read. Every
+                        // byte was already passed in through TransformBlock.
+                        md5.TransformFinalBlock(bufData, 0, 0);
+
+                        fs.Close();
                     }
 
-                    nRead = fs.Read(bufData, 0, bufData.Length);
+
+                    byte[] String2Bytes = md5.Hash;
+                    StringBuilder sb = new StringBuilder();
+                    for (int i = 0; i < String2Bytes.Length; i++)
+                    {
+                        sb.AppendFormat("{0:x2}", String2Bytes[i]);
+                    }
+                    sMD5_string = sb.ToString();
                 }
-                // A zero-length final block completes the hash so that md5.Hash can be read. Every
-                // byte was already passed in through TransformBlock.
-                md5.TransformFinalBlock(bufData, 0, 0);
-
-                fs.Close();
-
-
-                byte[] String2Bytes = md5.Hash;
-                StringBuilder sb = new StringBuilder();
-                for (int i = 0; i < String2Bytes.Length; i++)
+                catch (IOException ex)
                 {
-                    sb.AppendFormat("{0:x2}", String2Bytes[i]);
+                    // A file that is gone, locked or unreadable shows the error in place of its
+                    // hash, so the worker moves on to the next item.
+                    sMD5_string = ex.Message;
                 }
-                sMD5_string = sb.ToString();
+                catch (UnauthorizedAccessException ex)
+                {
+                    sMD5_string = ex.Message;
+                }
 
 
                 // Storing the hash clears the pending mark on this item, so the next GetWorkItem

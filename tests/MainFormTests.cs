@@ -204,15 +204,19 @@ namespace VisualMD5.Tests
             string abc = MakeFile("abc.txt", "abc");
             File.SetLastWriteTime(abc, new DateTime(2020, 1, 2, 15, 4, 0));
             string empty = MakeFile("empty.txt", "");
+            string gone = MakeFile("gone.txt", "x");
             Start();
 
-            Drop(abc, empty);
+            // The worker waits for the form, so gone.txt is deleted before it is read.
+            Drop(abc, empty, gone);
+            File.Delete(gone);
             WaitForHashes();
 
             ListViewItem first = List.Items[0];
             Assert.Equal(new[] { "abc.txt", AbcMD5, "3", "TXT File", "2020-01-02 15:04" }, first.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(cell => cell.Text));
             Assert.Equal(Color.Black, first.ForeColor);
             Assert.Equal(EmptyMD5, List.Items[1].SubItems[1].Text);
+            Assert.Contains(gone, List.Items[2].SubItems[1].Text);
         }
 
         [Fact]
@@ -262,16 +266,16 @@ namespace VisualMD5.Tests
         [Fact]
         public void Refresh_ComputesEveryHashAgain()
         {
-            string a = MakeFile("a.txt", "abc");
+            string a = MakeFile("a.txt", "");
             Start();
             Drop(a);
             WaitForHashes();
 
-            File.WriteAllText(a, "");
+            File.WriteAllText(a, "abc");
             ClickToolBar("toolBarButton_Refresh");
             WaitForHashes();
 
-            Assert.Equal(EmptyMD5, List.Items[0].SubItems[1].Text);
+            Assert.Equal(AbcMD5, List.Items[0].SubItems[1].Text);
         }
 
         [Fact]
