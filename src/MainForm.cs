@@ -21,6 +21,7 @@ namespace VisualMD5
         private System.Windows.Forms.ImageList _largeImageList = new System.Windows.Forms.ImageList();
 
         private Thread m_WorkThread = null;
+        private bool m_bWorking = false;
 
         private System.EventHandler idleEventHandler;
 
@@ -249,16 +250,17 @@ namespace VisualMD5
 
      
         /// <summary>
-        /// Starts the worker only if none is alive. A running worker finds newly added items by
-        /// itself, so a second thread is never started.
+        /// Starts the worker only if none is working. A working worker finds newly added items by
+        /// itself; one that has found none left is only ending, so a new one is started.
         /// </summary>
         private bool StartWork()
         {
-            if (m_WorkThread != null && m_WorkThread.IsAlive)
+            if (m_bWorking)
             {
                 return true;
             }
 
+            m_bWorking = true;
             m_WorkThread = new Thread(WorkThread);
             m_WorkThread.IsBackground = true;
             m_WorkThread.Start();
@@ -310,6 +312,8 @@ namespace VisualMD5
                     break;
                 }
             }
+            // With no pending item the worker ends, so StartWork must start a new one.
+            m_bWorking = (itemCurrent != null);
 
             System.Threading.Monitor.Exit(listView1);
 
