@@ -495,12 +495,15 @@ namespace VisualMD5
             {
                 try
                 {
-                    XmlTextReader reader = new XmlTextReader(m_sConfigFile);
-                    // With no resolver, the reader does not fetch external resources named in the
-                    // file.
-                    reader.XmlResolver = null;
-                    m_Config = (ConfigData)sr.Deserialize(reader);
-                    reader.Close();
+                    // The reader is closed even when the file cannot be read.
+                    using (XmlTextReader reader = new XmlTextReader(m_sConfigFile))
+                    {
+                        // With no resolver, the reader does not fetch external resources named in
+                        // the file.
+                        reader.XmlResolver = null;
+                        m_Config = (ConfigData)sr.Deserialize(reader);
+                        reader.Close();
+                    }
                 }
                 catch
                 {
