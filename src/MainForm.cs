@@ -411,9 +411,9 @@ namespace VisualMD5
                             md5.TransformBlock(bufData, 0, nRead, bufData, 0);
 
                             nDoneBytes += nRead;
-                            // The percentage of the current file read so far, widened to long before
-                            // multiplying by 100. For example, 5,120 of 10,240 bytes gives 50.
-                            nCurrent = (int)(((long)nDoneBytes * 100) / fs.Length);
+                            // The percentage of the current file read so far, counted in long so large
+                            // files do not overflow. For example, 5,120 of 10,240 bytes gives 50.
+                            nCurrent = (int)((nDoneBytes * 100) / fs.Length);
                             // A progress update is posted only when the whole percentage rises, so each
                             // file sends at most 100 of them.
                             if (nCurrent > nLast)
@@ -429,8 +429,6 @@ namespace VisualMD5
                         // A zero-length final block completes the hash so that md5.Hash can be read. Every
                         // byte was already passed in through TransformBlock.
                         md5.TransformFinalBlock(bufData, 0, 0);
-
-                        fs.Close();
                     }
 
 
@@ -502,7 +500,6 @@ namespace VisualMD5
                         // the file.
                         reader.XmlResolver = null;
                         m_Config = (ConfigData)sr.Deserialize(reader);
-                        reader.Close();
                     }
                 }
                 catch
