@@ -126,13 +126,11 @@ namespace VisualMD5
             {
                 if (fsi is DirectoryInfo)
                 {
-                    DirectoryInfo con_di = (DirectoryInfo)fsi;
-                    SearchAndAddFileToList(con_di.FullName);
+                    SearchAndAddFileToList(fsi.FullName);
                 }
                 else if (fsi is FileInfo)
                 {
-                    FileInfo fi = (FileInfo)fsi;
-                    AddFileToList(fi.FullName);
+                    AddFileToList(fsi.FullName);
                 }
             }
         }
