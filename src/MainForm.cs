@@ -430,11 +430,11 @@ namespace VisualMD5
                     }
 
 
-                    byte[] String2Bytes = md5.Hash;
+                    byte[] hashBytes = md5.Hash;
                     StringBuilder sb = new StringBuilder();
-                    for (int i = 0; i < String2Bytes.Length; i++)
+                    for (int i = 0; i < hashBytes.Length; i++)
                     {
-                        sb.AppendFormat("{0:x2}", String2Bytes[i]);
+                        sb.AppendFormat("{0:x2}", hashBytes[i]);
                     }
                     sMD5_string = sb.ToString();
                 }
