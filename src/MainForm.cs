@@ -854,7 +854,7 @@ namespace VisualMD5
                         break;
                     case InfoMode.all_details:
                         sClipboardString += Item.SubItems[1].Text + "\t" + Item.SubItems[0].Text + "\t" + Item.SubItems[2].Text + "\t" + Item.SubItems[3].Text + "\t" + Item.SubItems[4].Text;
-                        break; ;
+                        break;
                     default:
                         break;
                 }
@@ -961,7 +961,7 @@ namespace VisualMD5
                         break;
                     case InfoMode.all_details:
                         sFileContent += Item.SubItems[1].Text + "\t" + Item.SubItems[0].Text + "\t" + Item.SubItems[2].Text + "\t" + Item.SubItems[3].Text + "\t" + Item.SubItems[4].Text;
-                        break; ;
+                        break;
                     default:
                         break;
                 }
