@@ -770,7 +770,7 @@ namespace VisualMD5
             m_Config.copy_to_clipboard = InfoMode.name_and_md5;
         }
 
-        private void menuItem_Details_Click(object sender, EventArgs e)
+        private void menuItem_AllDetails_Click(object sender, EventArgs e)
         {
             foreach (MenuItem item in menuItem_CopyToClipboard.MenuItems)
             {

@@ -249,7 +249,7 @@ namespace VisualMD5
             this.menuItem_AllDetails.Index = 2;
             this.menuItem_AllDetails.RadioCheck = true;
             resources.ApplyResources(this.menuItem_AllDetails, "menuItem_AllDetails");
-            this.menuItem_AllDetails.Click += new System.EventHandler(this.menuItem_Details_Click);
+            this.menuItem_AllDetails.Click += new System.EventHandler(this.menuItem_AllDetails_Click);
             // 
             // menuItem_SaveToFile
             // 
